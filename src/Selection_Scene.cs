@@ -40,7 +40,7 @@ public class Selection_Scene : MonoBehaviour {
 		GameManager.Instance.i_selectedcharacter = 2;
 	}
 	
-	void Previous_ButtonbtnAction () {
+	void Previous_ButtonBtnAction () {
 		AdsHandler.Instance.InitializeAdmobInterstitial();
 		Application.LoadLevel (0);
 	}
