@@ -12,6 +12,18 @@ static class Play
         var output = new StringWriter();
         var host = new Host(output);
         foreach (string command in commands) host.Run(command);
-        return output.ToString();
+        return output.ToString().Replace("\r", "");
+    }
+
+    /// <summary>Each text is found in the output after the one before it.</summary>
+    public static void InOrder(string output, params string[] texts)
+    {
+        int at = 0;
+        foreach (string text in texts)
+        {
+            int found = output.IndexOf(text, at);
+            Assert.True(found >= 0, "not found after position " + at + ": " + text + "\n" + output);
+            at = found + text.Length;
+        }
     }
 }
