@@ -1,18 +1,11 @@
+using System.Linq;
 using Xunit;
 
 public class CheckupSurgeryTests
 {
     static readonly string[] ToSurgery = { "click Play_Button", "click Character_1", "click Next_Button" };
 
-    static string Surgery(params string[] commands) { return Play.Run(Join(ToSurgery, commands)); }
-
-    static string[] Join(string[] first, string[] then)
-    {
-        var all = new string[first.Length + then.Length];
-        first.CopyTo(all, 0);
-        then.CopyTo(all, first.Length);
-        return all;
-    }
+    static string Surgery(params string[] commands) { return Play.Run(ToSurgery.Concat(commands).ToArray()); }
 
     [Fact]
     public void CheckupGivesEachToolInTurn()
