@@ -114,8 +114,8 @@ public class Drag : MonoBehaviour
         {
             iTween.Stop(GameObject.Find("Plucker_3"));
 
-            // Both areas are tested every drag frame, each on its own: picking up the bone, then
-            // dropping it in Tray_1.
+            // Both areas are tested every drag frame: picking up the bone, then, once it is held
+            // (isChange), dropping it in Tray_1.
             if (cursorPosition.x > GameObject.Find("boneinplucker").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("boneinplucker").renderer.bounds.max.x &&
                 cursorPosition.y > GameObject.Find("boneinplucker").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("boneinplucker").renderer.bounds.max.y)
             {
@@ -124,8 +124,9 @@ public class Drag : MonoBehaviour
                 GameObject.Find("Plucker_3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("hand").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("damage-bone"));
                 GameObject.Find("wound1").transform.localScale = new Vector3(1, 1, 1);
                 GameObject.Find("boneinplucker").transform.localScale = new Vector3(0, 0, 0);
+                isChange = true;
             }
-            if (cursorPosition.x > GameObject.Find("Tray_1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_1").renderer.bounds.max.x &&
+            if (isChange && cursorPosition.x > GameObject.Find("Tray_1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_1").renderer.bounds.max.x &&
                 cursorPosition.y > GameObject.Find("Tray_1").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("Tray_1").renderer.bounds.max.y)
             {
                 GameObject.Find("Tray_1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("demag-boan-in-tray"));
@@ -140,17 +141,18 @@ public class Drag : MonoBehaviour
         #region healthybonepick
         if (transform.name == "Plucker_4")
         {
-            if (cursorPosition.x > GameObject.Find("Tray_2").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_2").renderer.bounds.max.x &&
+            if (!isChange && cursorPosition.x > GameObject.Find("Tray_2").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_2").renderer.bounds.max.x &&
               cursorPosition.y > GameObject.Find("Tray_2").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("Tray_2").renderer.bounds.max.y)
             {
                 GameObject.Find("Tray_2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_16"));
                 GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("healthy-bone"));
                 GameObject.Find("Tray_2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_16"));
                 GameObject.Find("Surgery_Scene").GetComponent<Surgery_Scene>().Move();
+                isChange = true;
             }
-            // Dropping onto wound1 hides the bone and the picker, sends the plucker off to the
-            // side over 2 s, and enables the stitching button.
-            if (cursorPosition.x > GameObject.Find("wound1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("wound1").renderer.bounds.max.x &&
+            // Dropping onto wound1 with the healthy bone hides the bone and the picker, sends the
+            // plucker off to the side over 2 s, and enables the stitching button.
+            if (isChange && cursorPosition.x > GameObject.Find("wound1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("wound1").renderer.bounds.max.x &&
               cursorPosition.y > GameObject.Find("wound1").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("wound1").renderer.bounds.max.y)
             {
                 GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("hand").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_08"));
@@ -159,6 +161,7 @@ public class Drag : MonoBehaviour
                 GameObject.Find("boneinplucker").transform.localScale = new Vector3(0, 0, 0);
                 GameObject.Find("Picker").transform.localScale = new Vector3(0, 0, 0);
                 iTween.MoveTo(GameObject.Find("Plucker_4"), new Vector3(9.340447f, -1.569552f), 2f);
+                Destroy(GameObject.Find("Plucker_4").GetComponent<Drag>());
                 GameObject.Find("Stichiig_button").GetComponent<tk2dButton>().enabled=true;
                 GameObject.Find("Stichiig_button").AddComponent<ScaleBtnEffect>();
             }
@@ -236,6 +239,7 @@ public class Drag : MonoBehaviour
             else if (GameObject.Find("Colour").GetComponent<tk2dSprite>().color.a >= 1)
             {
                 iTween.MoveTo(GameObject.Find("plucker2"), new Vector3(6.223904f, -0.4658173f), 1f);
+                Destroy(GameObject.Find("plucker2").GetComponent<Drag>());
                 GameObject.Find("line").transform.localScale = new Vector3(1, 1, 1);
                 GameObject.Find("Cutter_button").AddComponent<ScaleBtnEffect>(); 
                 GameObject.Find("hand_1").transform.localScale = new Vector3(0, 0, 0);

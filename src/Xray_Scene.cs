@@ -12,9 +12,8 @@ public class Xray_Scene : MonoBehaviour {
 		iTween.ScaleTo (GameObject.Find("Asset_Button"),iTween.Hash("x",1.1f,"y",1.1f,"time",0.5f,"easetype",iTween.EaseType.easeOutElastic,"loopType",iTween.LoopType.pingPong));
 		GameObject.Find ("Character_" + GameManager.Instance.i_selectedcharacter).transform.localScale = new Vector3 (1f, 1f, 1f);
 		GameObject.Find("Asset_Button").GetComponent<tk2dButton>().enabled=true;
-		// The On button is disabled after a second, so the X-ray cannot start until Asset_Button
-		// is pressed.
-		StartCoroutine (disableBtn());
+		// The On button is disabled, so the X-ray cannot start until Asset_Button is pressed.
+		GameObject.Find("On_Button").GetComponent<tk2dButton>().enabled = false;
 		
 		AdsHandler.Instance.ShowLeadboltInterstitial();
 		
@@ -27,10 +26,6 @@ public class Xray_Scene : MonoBehaviour {
 			// Update is called once per frame
 			void Update () {
 	
-	}
-	IEnumerator disableBtn(){
-		yield return new WaitForSeconds(1f);
-		GameObject.Find("On_Button").GetComponent<tk2dButton>().enabled = false;
 	}
 	void Asset_ButtonBtnAction () {
 		GameObject.Find("Green_lights").transform.localScale = new Vector3(1f,1f,1f);
@@ -46,7 +41,7 @@ public class Xray_Scene : MonoBehaviour {
 	/// 2.5 seconds.
 	/// </summary>
 	void On_ButtonBtnAction () {
-	
+		GameObject.Find("On_Button").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("Onmetre").GetComponent<tk2dSpriteAnimator>().Play();
 		GameObject.Find("Audiosound").audio.Play();
 		StartCoroutine (animation());
@@ -56,9 +51,6 @@ public class Xray_Scene : MonoBehaviour {
 		
 		yield return new WaitForSeconds(2.5f);
 		GameObject.Find("Audiosound").audio.Stop();
-		// The On button is disabled only after the scan finishes, so pressing it again during
-		// those 2.5 seconds starts another coroutine.
-		GameObject.Find("On_Button").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find ("Character_" + GameManager.Instance.i_selectedcharacter).GetComponent<tk2dSpriteAnimator>().Stop ();
 		iTween.Stop((GameObject.Find("On_Button")));
 			iTween.MoveTo(GameObject.Find("Next_Button"),new Vector3(4.15f,2.8f),1f);
@@ -67,11 +59,11 @@ public class Xray_Scene : MonoBehaviour {
 	}
 
 	void Next_ButtonBtnAction () {
-		// Build index 4 is the surgery scene, and 2 is this X-ray scene's own index.
+		// Build index 4 is the surgery scene, and 1 is the selection scene before this one.
 		Application.LoadLevel(4);
 	}
 	
 	void Previous_ButtonBtnAction () {
-		Application.LoadLevel(2);
+		Application.LoadLevel(1);
 	}
 }

@@ -36,13 +36,14 @@ public class CheckupSurgeryTests
     {
         string output = Surgery("wait 1.1", "click First_Aidbutton", "wait 1.6", "show Plucker_button", "show First_Aidbutton",
             "click Plucker_button", "wait 1.1", "down plucker2", "move -1.3 -2.1", "show plucker2", "move 0.5 0.5", "wait 3.5",
-            "show Colour", "move -3 0", "up", "show Cutter_button",
+            "show Colour", "move -3 0", "wait 1.1", "show plucker2", "up", "show Cutter_button",
             "click Cutter_button", "wait 1.1", "down Cutterpicker", "move 1 -0.5", "up", "show line", "wait 10.1", "show Plucker_1button",
             "click Plucker_1button", "wait 1.1", "down Picker", "move 1 -0.5", "up", "wait 5.1", "show Zoom_button",
             "click Zoom_button", "wait 1.1", "down Zoom_instrument", "move 1 -0.5", "up", "show Bone", "wait 1.1", "show Stone_removerbutton",
             "click Stone_removerbutton", "wait 1.1", "down Gun", "move 1.5 -1", "up", "show Zoom_out", "down Gun", "up", "show Bone_piece1",
-            "click Zoom_out", "wait 1.1", "down Plucker_3", "move 1.2 -0.9", "move 3.85 2.32", "up", "show wound1", "show Tray_1",
-            "wait 5.1", "down Plucker_4", "move 4 1", "show Plucker_4", "wait 2.1", "show Bone 12", "move 1.2 -0.9", "up", "show Stichiig_button",
+            "click Zoom_out", "wait 1.1", "down Plucker_3", "move 3.85 2.32", "up", "show Tray_1",
+            "down Plucker_3", "move 1.2 -0.9", "move 3.85 2.32", "up", "show wound1", "show Tray_1",
+            "wait 5.1", "down Plucker_4", "move 1.2 -0.9", "up", "show Stichiig_button", "down Plucker_4", "move 4 1", "show Plucker_4", "wait 2.1", "show Bone 12", "move 1.2 -0.9", "wait 2.1", "show Plucker_4", "up", "show Stichiig_button",
             "click Stichiig_button", "wait 17.1", "show Stiching_instrument", "show Bandage_button",
             "click Bandage_button", "wait 1.1", "down bandage", "move 1 -0.5", "up", "wait 2.1", "show Next_Button", "show ParticlesSound",
             "click Next_Button");
@@ -50,12 +51,16 @@ public class CheckupSurgeryTests
             "Plucker_button pos=(-3.96, 1.55, 0)", "button=enabled", "First_Aidbutton pos=(-3.94, 2.68, 0)", "button=disabled",
             // Held in level 4, a tool keeps its sorting order.
             "pressed", "plucker2 pos=(-1.3, -2.1, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=asets_03 alpha=1 order=0 drag=yes",
-            "Colour pos=(0.5, 0.5, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1", "Cutter_button", "button=enabled",
+            "Colour pos=(0.5, 0.5, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1", "plucker2 pos=(6.22, -0.47, 0)", "Cutter_button", "button=enabled",
             "line pos=(0, 0, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1 animation=playing", "Plucker_1button", "button=enabled",
             "Zoom_button", "button=enabled", "Bone pos=(0, 0, 0) scale=(1, 1, 1)", "Stone_removerbutton", "button=enabled",
             "Zoom_out", "button=enabled", "Bone_piece1 pos=(0, 0, 0) scale=(1, 1, 1) rot=(0, 0, 0) order=0",
+            // Without the bone, the plucker leaves Tray_1 as it was.
+            "Tray_1 pos=(3.85, 2.32, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1",
             "wound1 pos=(1.2, -0.9, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1", "Tray_1 pos=(3.85, 2.32, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=demag-boan-in-tray",
-            "Plucker_4 pos=(4, 1, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=healthy-bone", "Bone 12 pos=(0, 0, 0) scale=(1, 1, 1)",
+            // Nor does the wound take the fourth plucker without the healthy bone.
+            "Stichiig_button pos=(-3.62, -0.68, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1 button=disabled",
+            "Plucker_4 pos=(4, 1, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=healthy-bone", "Bone 12 pos=(0, 0, 0) scale=(1, 1, 1)", "Plucker_4 pos=(9.34, -1.57, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=hand_08 alpha=1 order=0 drag=no",
             "Stichiig_button", "button=enabled", "Stiching_instrument pos=(1.08, -1.18, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1 animation=playing",
             "Bandage_button", "button=enabled", "Next_Button pos=(4.09, 2.85, 0)", "sound=playing", "level 5 loaded");
     }

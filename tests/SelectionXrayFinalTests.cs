@@ -17,13 +17,14 @@ public class SelectionXrayFinalTests
     [Fact]
     public void XrayScansThePickedPatient()
     {
-        string output = Play.Run("click Play_Button", "click Character_1", "wait 1.1",
+        // Asset and On are pressed within the scene's first second.
+        string output = Play.Run("click Play_Button", "click Character_1", "wait 0.1",
             "show Green_lights", "show Onmetre", "show Xray_image", "show Character_1", "show On_Button",
             "click On_Button", "show Audiosound",
-            "click Asset_Button", "show Green_lights", "show Onmetre", "show On_Button",
+            "click Asset_Button", "wait 1", "show Green_lights", "show Onmetre", "show On_Button",
             "click On_Button", "show Onmetre", "show Audiosound", "show Character_1",
             "wait 2.6", "show Audiosound", "show Character_1", "show On_Button", "show plusParticles", "show ParticlesSound",
-            "wait 1", "show Next_Button", "click Previous_Button", "click Next_Button");
+            "wait 1", "show Next_Button", "click Previous_Button", "click Character_1", "click Next_Button");
         Play.InOrder(output, "Green_lights pos=(0, 0, 0) scale=(0, 0, 0)", "Onmetre pos=(0, 0, 0) scale=(0, 0, 0)",
             "Xray_image pos=(0, 0, 0) scale=(0, 0, 0)", "Character_1 pos=(0, 0, 0) scale=(1, 1, 1)", "button=disabled",
             // The disabled On button sends nothing.
@@ -31,7 +32,7 @@ public class SelectionXrayFinalTests
             "Green_lights pos=(0, 0, 0) scale=(1, 1, 1)", "Onmetre pos=(0, 0, 0) scale=(1, 1, 1)", "button=enabled",
             "animation=playing", "sound=playing", "Character_1 pos=(0, 0, 0) scale=(1, 1, 1) rot=(0, 0, 0) sprite=- alpha=1 animation=playing",
             "sound=stopped", "animation=stopped", "button=disabled", "particles=playing", "sound=playing",
-            "Next_Button pos=(4.15, 2.8, 0)", "level 2 loaded", "level 4 loaded");
+            "Next_Button pos=(4.15, 2.8, 0)", "level 1 loaded", "level 2 loaded", "level 4 loaded");
     }
 
     [Fact]
