@@ -8,7 +8,7 @@ using UnityEngine;
 [RequireComponent(typeof(BoxCollider))]
 public class Drag : MonoBehaviour
 {
-    private bool isChange;
+    private bool holdsBone;
     /// <summary>
     /// Shared by all Drag instances: where the last pressed tool was when pressed.
     /// </summary>
@@ -115,7 +115,7 @@ public class Drag : MonoBehaviour
             iTween.Stop(GameObject.Find("Plucker_3"));
 
             // Both areas are tested every drag frame: picking up the bone, then, once it is held
-            // (isChange), dropping it in Tray_1.
+            // (holdsBone), dropping it in Tray_1.
             if (cursorPosition.x > GameObject.Find("boneinplucker").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("boneinplucker").renderer.bounds.max.x &&
                 cursorPosition.y > GameObject.Find("boneinplucker").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("boneinplucker").renderer.bounds.max.y)
             {
@@ -124,9 +124,9 @@ public class Drag : MonoBehaviour
                 GameObject.Find("Plucker_3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("hand").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("damage-bone"));
                 GameObject.Find("wound1").transform.localScale = new Vector3(1, 1, 1);
                 GameObject.Find("boneinplucker").transform.localScale = new Vector3(0, 0, 0);
-                isChange = true;
+                holdsBone = true;
             }
-            if (isChange && cursorPosition.x > GameObject.Find("Tray_1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_1").renderer.bounds.max.x &&
+            if (holdsBone && cursorPosition.x > GameObject.Find("Tray_1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_1").renderer.bounds.max.x &&
                 cursorPosition.y > GameObject.Find("Tray_1").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("Tray_1").renderer.bounds.max.y)
             {
                 GameObject.Find("Tray_1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("demag-boan-in-tray"));
@@ -141,18 +141,17 @@ public class Drag : MonoBehaviour
         #region healthybonepick
         if (transform.name == "Plucker_4")
         {
-            if (!isChange && cursorPosition.x > GameObject.Find("Tray_2").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_2").renderer.bounds.max.x &&
+            if (!holdsBone && cursorPosition.x > GameObject.Find("Tray_2").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("Tray_2").renderer.bounds.max.x &&
               cursorPosition.y > GameObject.Find("Tray_2").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("Tray_2").renderer.bounds.max.y)
             {
                 GameObject.Find("Tray_2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_16"));
                 GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("healthy-bone"));
-                GameObject.Find("Tray_2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_16"));
                 GameObject.Find("Surgery_Scene").GetComponent<Surgery_Scene>().Move();
-                isChange = true;
+                holdsBone = true;
             }
             // Dropping onto wound1 with the healthy bone hides the bone and the picker, sends the
             // plucker off to the side over 2 s, and enables the stitching button.
-            if (isChange && cursorPosition.x > GameObject.Find("wound1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("wound1").renderer.bounds.max.x &&
+            if (holdsBone && cursorPosition.x > GameObject.Find("wound1").renderer.bounds.min.x && cursorPosition.x < GameObject.Find("wound1").renderer.bounds.max.x &&
               cursorPosition.y > GameObject.Find("wound1").renderer.bounds.min.y && cursorPosition.y < GameObject.Find("wound1").renderer.bounds.max.y)
             {
                 GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("hand").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_08"));
