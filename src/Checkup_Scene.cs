@@ -9,7 +9,7 @@ public class Checkup_Scene : MonoBehaviour {
 	/// <summary>
 	/// The thermometer is read in Rect: after the reading it goes, and the injection comes in.
 	/// </summary>
-	public void Out () {
+	public void ThermometerRead () {
 		StartCoroutine (injection());
 	}
 	IEnumerator injection(){
@@ -24,7 +24,7 @@ public class Checkup_Scene : MonoBehaviour {
 	/// <summary>
 	/// The injection is given in Circle: it goes, and the tablets come in.
 	/// </summary>
-	public void wait () {
+	public void InjectionGiven () {
 		StartCoroutine (tablets());
 	}
 	IEnumerator tablets(){

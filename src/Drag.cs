@@ -103,7 +103,7 @@ public class Drag : MonoBehaviour
                 GameObject.Find("GaugeMachine").GetComponent<tk2dSpriteAnimator>().Play();
                 // Only a drop inside Rect reaches here; dropping elsewhere leaves the thermometer
                 // draggable.
-                GameObject.Find("Checkup_Scene").GetComponent<Checkup_Scene>().Out();
+                GameObject.Find("Checkup_Scene").GetComponent<Checkup_Scene>().ThermometerRead();
             }
 
         }
@@ -131,7 +131,7 @@ public class Drag : MonoBehaviour
             {
                 GameObject.Find("Tray_1").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("demag-boan-in-tray"));
                 GameObject.Find("Plucker_3").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_3").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_08"));
-                GameObject.Find("Surgery_Scene").GetComponent<Surgery_Scene>().wait();
+                GameObject.Find("Surgery_Scene").GetComponent<Surgery_Scene>().BoneRemoved();
                 Destroy(GameObject.Find("Plucker_3").GetComponent<Drag>());
             }
 
@@ -146,7 +146,7 @@ public class Drag : MonoBehaviour
             {
                 GameObject.Find("Tray_2").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("hand_16"));
                 GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().SetSprite(GameObject.Find("Plucker_4").GetComponent<tk2dSprite>().Collection.GetSpriteIdByName("healthy-bone"));
-                GameObject.Find("Surgery_Scene").GetComponent<Surgery_Scene>().Move();
+                GameObject.Find("Surgery_Scene").GetComponent<Surgery_Scene>().HealthyBonePicked();
                 holdsBone = true;
             }
             // Dropping onto wound1 with the healthy bone hides the bone and the picker, sends the
@@ -201,7 +201,7 @@ public class Drag : MonoBehaviour
                 Destroy(GameObject.Find("Injection_1").GetComponent<Drag>());
                 GameObject.Find("girlpainsound").audio.Play();
                 GameObject.Find("Injection_1").GetComponent<tk2dSpriteAnimator>().Play();
-                GameObject.Find("Checkup_Scene").GetComponent<Checkup_Scene>().wait();
+                GameObject.Find("Checkup_Scene").GetComponent<Checkup_Scene>().InjectionGiven();
             }
         }
         #endregion

@@ -56,10 +56,10 @@ public class Surgery_Scene : MonoBehaviour {
     /// <summary>
     /// The 3 second delay holds the trays back until the earlier step has settled.
     /// </summary>
-    public void wait() {
-		StartCoroutine (Delay2());
+    public void BoneRemoved() {
+		StartCoroutine (trays());
 		}
-	IEnumerator Delay2(){
+	IEnumerator trays(){
 		
 		yield return new WaitForSeconds (3f);
 		iTween.MoveTo (GameObject.Find ("Tray_1"), new Vector3 (7.167698f, -2.73122f), 1f);
@@ -72,10 +72,10 @@ public class Surgery_Scene : MonoBehaviour {
 		GameObject.Find ("ParticlesSound").audio.Play ();
 		
 	}
-    public void Move() {
-		StartCoroutine (Move1 ());
+    public void HealthyBonePicked() {
+		StartCoroutine (trayAway ());
 	}
-	IEnumerator Move1(){
+	IEnumerator trayAway(){
 		yield return new WaitForSeconds (2f);
 		GameObject.Find("Bone 12").transform.localScale = new Vector3(1f,1f,1f);
 		iTween.MoveTo (GameObject.Find ("Tray_2"), new Vector3 (6.613516f, 2.216223f), 1f);
@@ -203,11 +203,11 @@ public class Surgery_Scene : MonoBehaviour {
     /// </summary>
     void GunBtnAction() {
 		iTween.Stop (GameObject.Find ("Gun"));
-		StartCoroutine (Disable());
+		StartCoroutine (pulseZoomOut());
 		GameObject.Find("Zoom_out").GetComponent<tk2dButton>().enabled = true;
 	
 	}
-	IEnumerator Disable(){
+	IEnumerator pulseZoomOut(){
 		yield return new WaitForSeconds(7f);
 		GameObject.Find("Zoom_out").AddComponent<ScaleBtnEffect>();
 		
