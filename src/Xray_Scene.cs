@@ -44,10 +44,10 @@ public class Xray_Scene : MonoBehaviour {
 		GameObject.Find("On_Button").GetComponent<tk2dButton>().enabled=false;
 		GameObject.Find("Onmetre").GetComponent<tk2dSpriteAnimator>().Play();
 		GameObject.Find("Audiosound").audio.Play();
-		StartCoroutine (animation());
+		StartCoroutine (endScan());
 		GameObject.Find ("Character_" + GameManager.Instance.i_selectedcharacter).GetComponent<tk2dSpriteAnimator>().Play ();
 	}
-	IEnumerator animation(){
+	IEnumerator endScan(){
 		
 		yield return new WaitForSeconds(2.5f);
 		GameObject.Find("Audiosound").audio.Stop();
