@@ -4,7 +4,6 @@ using UnityEngine;
 
 public class BlinkEffect : MonoBehaviour
 {
-    private float time;
 	void Start ()
     {
         StartCoroutine(blinkEffect());
@@ -19,11 +18,9 @@ public class BlinkEffect : MonoBehaviour
     IEnumerator blinkEffect()
     {
         gameObject.GetComponent<tk2dSprite>().color=new Color(1,1,1,0);
-        time = Random.Range(0f,1f);
-        yield return new WaitForSeconds(time);
+        yield return new WaitForSeconds(Random.Range(0f,1f));
         gameObject.GetComponent<tk2dSprite>().color = new Color(1,1,1,1);
-        time = Random.Range(0f,1f);
-        yield return new WaitForSeconds(time);
+        yield return new WaitForSeconds(Random.Range(0f,1f));
         StartCoroutine(blinkEffect());
     }
 }
