@@ -13,7 +13,6 @@ public class Final_Scene : MonoBehaviour {
 		// GameManager.Instance.i_selectedcharacter being 1 or 2, or Find returns null and this
 		// throws.
 		GameObject.Find ("Character_" + GameManager.Instance.i_selectedcharacter).transform.localScale = new Vector3 (1f, 1f, 1f);
-		GameObject.Find ("Character_" + GameManager.Instance.i_selectedcharacter).transform.localScale = new Vector3 (1f, 1f, 1f);
 		
 		GameObject.Find("Health_Particles").particleSystem.Play();
 		GameObject.Find("Health_Particles1").particleSystem.Play();
